@@ -1,0 +1,98 @@
+using System;
+using Siemens.Automation.Basics.DataBinding;
+using Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData;
+using Siemens.Welrator.Hmi.WinCCIDB.CommonControls.Common;
+using Siemens.Welrator.Hmi.WinCCIDB.CommonControls.Models;
+using Siemens.Automation.ObjectFrame;
+using Siemens.Automation.ObjectFrame.Events;
+using Siemens.Welrator.Hmi.WinCCIDB.Common;
+
+namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.BusinessLogic
+{
+    /// <summary>
+    /// The PropertyAdapter binds the UI semantic model, not the data model.
+    /// </summary>
+    internal class ComputerNameLabelPropertyAdapter : DefaultAdapter
+    {
+        private ICoreObject m_CoreObject = null;
+
+        public ComputerNameLabelPropertyAdapter(ICoreObject corObj)
+        {
+            m_CoreObject = corObj;
+        }
+
+        private event EventHandler<PropertyAdapterUpdateEventArgs> m_PropertyChanged;
+
+        public override event EventHandler<PropertyAdapterUpdateEventArgs> PropertyChanged
+        {
+            add
+            {
+                m_CoreObject.ObjectChangedEvent += new ObjectChangedEventHandler(ObjectChangedEvent);
+                m_PropertyChanged += value;
+            }
+            remove
+            {
+                m_PropertyChanged -= value;
+                m_CoreObject.ObjectChangedEvent -= new ObjectChangedEventHandler(ObjectChangedEvent);
+            }
+        }
+
+        /// <summary>
+        /// This will be called when ever the data inside the CoreoObject is changed. 
+        /// </summary>
+        /// <param name="sender">Sender of the event.</param>
+        /// <param name="e">ObjectChangedEventArgs.</param>
+        protected void ObjectChangedEvent(object sender, ObjectChangedEventArgs e)
+        {
+            if (e.AttributeFullName == "Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBProviderData.UseTransperentAccess")
+            {
+                PropertyAdapterUpdateEventArgs adapterArgs = new PropertyAdapterUpdateEventArgs(true);
+                m_PropertyChanged(sender, adapterArgs);
+            }
+        }
+
+        /// <summary>
+        /// This Property holds the Property name.
+        /// </summary>
+        public override string PropertyName
+        {
+            get
+            {
+                return "ProjectNameLabel";
+            }
+        }
+
+        /// <summary>
+        /// This Property holds the Property value.
+        /// </summary>
+        public override object PropertyValue
+        {
+            get
+            {
+                bool UseTransperentAccess = Convert.ToBoolean(
+                    (m_CoreObject.GetAttributeSet(typeof(IWinCCOLEDBProviderData)) as IWinCCOLEDBProviderData).UseTransperentAccess, OLEDBConstants.CultureInformation);
+
+                if (UseTransperentAccess)
+                {
+                    return Resources.WinCCOLEDB_ComputerNameLabel_ServerResX;
+                }
+                else
+                {
+                    return Resources.WinCCOLEDB_StationNameResX;
+                } 
+            }
+            set
+            {
+               
+            }
+        }
+
+        public override bool ReadOnly
+        {
+            get
+            {
+                return true;
+            }
+        }
+    }
+}
