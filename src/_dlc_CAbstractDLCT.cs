@@ -7,7 +7,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB
     /// Abstract DLC serves as basic class for all DLCs.
     /// All settings-specific DLCs should be derived from this class.
     /// </summary>
-    abstract internal class CAbstractDLCT : IDlc
+    public abstract class AbstractDlc : IDlc
     {
         //----------------------------------------------------------------------
         #region "Fields"

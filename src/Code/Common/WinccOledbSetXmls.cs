@@ -135,17 +135,17 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Common
                             {
                                 if (xmlDocumentSettings.GetElementsByTagName("ActualActive")[0].InnerText == "LastRequest")
                                 {
-                                    settingsData.OLEDBOptionsEnum = OLEDBGroupOptions.UpdatebyEvent;
+                                    settingsData.OLEDBOptionsEnum = OLEDBGroupOptions.TriggeredandContinuously;
                                 }
                                 else
                                 {
-                                    settingsData.OLEDBOptionsEnum = OLEDBGroupOptions.Triggerbyconnection;
+                                    settingsData.OLEDBOptionsEnum = OLEDBGroupOptions.TriggeredTimeSpan;
                                 }
                             }
                         }
                         else
                         {
-                            settingsData.OLEDBOptionsEnum = OLEDBGroupOptions.Use;
+                            settingsData.OLEDBOptionsEnum = OLEDBGroupOptions.CyclicandContinuously;
                         }
                     }
 
