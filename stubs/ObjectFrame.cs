@@ -116,7 +116,7 @@ namespace Siemens.Automation.ObjectFrame
     }
 
     /// <summary>
-    /// Holds the values of one attribute set interface of a core object; a write raises the object's change.
+    /// Holds the values of one attribute set interface of a core object (strings default to empty); a write raises the object's change.
     /// </summary>
     public abstract class AttributeSet
     {
@@ -134,7 +134,11 @@ namespace Siemens.Automation.ObjectFrame
         protected T Get<T>(string name)
         {
             object value;
-            return m_Values.TryGetValue(name, out value) ? (T)value : default(T);
+            if (!m_Values.TryGetValue(name, out value) && typeof(T) == typeof(string))
+            {
+                value = string.Empty;
+            }
+            return value != null ? (T)value : default(T);
         }
 
         protected void Set(string name, object value)
