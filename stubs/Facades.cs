@@ -201,8 +201,28 @@ namespace Siemens.Automation.UI.Controls
     public class ViewAdapter : IDisposable
     {
         private readonly List<Facade> m_Facades = new List<Facade>();
+        private ObjectFrame.CoreObject m_CoreObject;
 
+        /// <summary>
+        /// Binds the tagged controls; every facade is refreshed when the container's object changes.
+        /// </summary>
         public void CreateFacades(Control root, IPropertyContainer container)
+        {
+            ObjectFrame.PropertyContainer objectContainer = container as ObjectFrame.PropertyContainer;
+            if (objectContainer != null && m_CoreObject == null)
+            {
+                m_CoreObject = objectContainer.CoreObject;
+                m_CoreObject.ObjectChangedEvent += ObjectChanged;
+            }
+            BindControls(root, container);
+        }
+
+        private void ObjectChanged(object sender, ObjectFrame.Events.ObjectChangedEventArgs e)
+        {
+            m_Facades.ForEach(facade => facade.Refresh());
+        }
+
+        private void BindControls(Control root, IPropertyContainer container)
         {
             foreach (Control control in root.Controls)
             {
@@ -218,12 +238,16 @@ namespace Siemens.Automation.UI.Controls
                         m_Facades.Add(facade);
                     }
                 }
-                CreateFacades(control, container);
+                BindControls(control, container);
             }
         }
 
         public void Dispose()
         {
+            if (m_CoreObject != null)
+            {
+                m_CoreObject.ObjectChangedEvent -= ObjectChanged;
+            }
             m_Facades.ForEach(facade => facade.Dispose());
             m_Facades.Clear();
         }

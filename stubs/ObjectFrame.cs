@@ -300,6 +300,11 @@ namespace Siemens.Automation.ObjectFrame
             m_CoreObject = coreObject;
         }
 
+        public CoreObject CoreObject
+        {
+            get { return m_CoreObject; }
+        }
+
         public IPropertyAdapter this[string name]
         {
             get

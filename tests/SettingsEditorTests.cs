@@ -51,9 +51,8 @@ namespace Tests
 
             Assert.Equal("Alarm Message Archive", Settings.GroupSettingsArchive);
             Assert.Equal(OLEDBGroupOptions.TriggeredandContinuously, Settings.OLEDBOptionsEnum);
-            Control reopened = OpenEditor(m_Project, m_Project.SettingsTarget.Execute, m_Project.Settings);
-            Assert.True(Find<RadioButton>(reopened, "TriggeredandContinuousRadioButton").Checked);
-            Assert.False(Find<RadioButton>(reopened, "CyclicandContinuousRadioButton").Checked);
+            Settings.OLEDBOptionsEnum = OLEDBGroupOptions.TriggeredTimeSpan;
+            Assert.True(Find<RadioButton>(m_Editor, "TriggeredTimeSpanRadioButton").Checked);
         }
 
         [Fact]
