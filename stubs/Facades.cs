@@ -35,7 +35,6 @@ namespace Siemens.Automation.UI.Controls
             }
             else if (control is System.Windows.Forms.ComboBox)
             {
-                ((System.Windows.Forms.ComboBox)control).SelectionChangeCommitted += delegate { Write(((System.Windows.Forms.ComboBox)control).SelectedItem); };
                 ((System.Windows.Forms.ComboBox)control).SelectedIndexChanged += delegate { Write(((System.Windows.Forms.ComboBox)control).SelectedItem); };
             }
             else if (control is System.Windows.Forms.CheckBox)
@@ -145,8 +144,7 @@ namespace Siemens.Automation.UI.Controls
         private void Write(object value)
         {
             if (m_Refreshing || m_Adapter == null || value == null
-                || Convert.ToString(value, CultureInfo.InvariantCulture) == Convert.ToString(m_Adapter.PropertyValue, CultureInfo.InvariantCulture)
-                && !(Control is System.Windows.Forms.CheckBox))
+                || Convert.ToString(value, CultureInfo.InvariantCulture) == Convert.ToString(m_Adapter.PropertyValue, CultureInfo.InvariantCulture))
             {
                 return;
             }
