@@ -24,7 +24,7 @@ namespace Tests
 
         private IWinCCOLEDBSettingsData Settings
         {
-            get { return (IWinCCOLEDBSettingsData)m_Project.Settings.GetAttributeSet(typeof(IWinCCOLEDBSettingsData)); }
+            get { return Attributes<IWinCCOLEDBSettingsData>(m_Project.Settings); }
         }
 
         private static void Click(Control root, string name)
@@ -40,7 +40,7 @@ namespace Tests
         [Fact]
         public void VariableFilterStoresTheSelectedArchiveTags()
         {
-            ((IWinCCOLEDBProviderData)m_Project.Provider.GetAttributeSet(typeof(IWinCCOLEDBProviderData))).ProjectFile = DataFile("Project.xml");
+            Attributes<IWinCCOLEDBProviderData>(m_Project.Provider).ProjectFile = DataFile("Project.xml");
             using (VariableFilter dialog = new VariableFilter(m_Project.Settings))
             {
                 dialog.Show();
@@ -158,7 +158,7 @@ namespace Tests
 
             new TriggerProvider(m_Project.WorkingContext).TriggerProviderInit(m_Project.Settings);
 
-            Assert.Equal("Plant.Line1.Trigger", ((ITriggerData)m_Project.Settings.GetAttributeSet(typeof(ITriggerData))).TriggerItem);
+            Assert.Equal("Plant.Line1.Trigger", Attributes<ITriggerData>(m_Project.Settings).TriggerItem);
         }
     }
 }

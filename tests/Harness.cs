@@ -44,6 +44,11 @@ namespace Tests
             return (T)root.Controls.Find(name, true)[0];
         }
 
+        internal static T Attributes<T>(ICoreObject coreObject)
+        {
+            return (T)coreObject.GetAttributeSet(typeof(T));
+        }
+
         internal static IPropertyAdapter Property(ICoreObject coreObject, string name)
         {
             return ((IPropertyContainer)((IServiceProvider)coreObject).GetService(typeof(IPropertyContainer)))[name];

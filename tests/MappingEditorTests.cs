@@ -27,8 +27,8 @@ namespace Tests
 
             grid.Rows[2].Selected = true;
 
-            Assert.Equal("TimeStamp", ((IColumnName)m_Project.Connection.GetAttributeSet(typeof(IColumnName))).ColumnName);
-            Assert.Equal("Date (VT_DATE)", ((IDataType)m_Project.Connection.GetAttributeSet(typeof(IDataType))).DataType);
+            Assert.Equal("TimeStamp", Attributes<IColumnName>(m_Project.Connection).ColumnName);
+            Assert.Equal("Date (VT_DATE)", Attributes<IDataType>(m_Project.Connection).DataType);
         }
 
         [Theory]
@@ -36,7 +36,7 @@ namespace Tests
         [InlineData("Project.xml", "StateText")]
         public void ArchiveChangeRefreshesTheAlarmColumnsWithTheProjectsTail(string projectFile, string lastColumn)
         {
-            ((IWinCCOLEDBProviderData)m_Project.Provider.GetAttributeSet(typeof(IWinCCOLEDBProviderData))).ProjectFile = DataFile(projectFile);
+            Attributes<IWinCCOLEDBProviderData>(m_Project.Provider).ProjectFile = DataFile(projectFile);
             Control editor = OpenEditor(m_Project, m_Project.ConnectionTarget.Execute, m_Project.Connection);
 
             Harness.Property(m_Project.Settings, ModelData + "IWinCCOLEDBSettingsData.GroupSettingsArchive").PropertyValue = "Alarm Message Archive";

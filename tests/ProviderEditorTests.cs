@@ -22,7 +22,7 @@ namespace Tests
 
             Property(project.Provider, ModelData + "IWinCCOLEDBProviderData.ProjectFile").PropertyValue = DataFile("Project.xml");
 
-            IWinCCOLEDBProviderData data = (IWinCCOLEDBProviderData)project.Provider.GetAttributeSet(typeof(IWinCCOLEDBProviderData));
+            IWinCCOLEDBProviderData data = Attributes<IWinCCOLEDBProviderData>(project.Provider);
             Assert.Equal("PlantProject", data.ProjectName);
             Assert.Equal("PlantProject", projectName.Text);
             Assert.True(projectName.Enabled && computerName.Enabled && sposa.Enabled);

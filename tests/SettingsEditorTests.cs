@@ -24,12 +24,12 @@ namespace Tests
 
         private IWinCCOLEDBSettingsData Settings
         {
-            get { return (IWinCCOLEDBSettingsData)m_Project.Settings.GetAttributeSet(typeof(IWinCCOLEDBSettingsData)); }
+            get { return Attributes<IWinCCOLEDBSettingsData>(m_Project.Settings); }
         }
 
         private string UpdateTime
         {
-            get { return ((IUpdateTime)m_Project.Settings.GetAttributeSet(typeof(IUpdateTime))).UpdateTime; }
+            get { return Attributes<IUpdateTime>(m_Project.Settings).UpdateTime; }
         }
 
         private void TypeCycleTime(string text)
