@@ -40,6 +40,17 @@ namespace Siemens.Automation.UI.Controls
         {
             set { Text = Convert.ToString(value); }
         }
+
+        /// <summary>
+        /// Draws the face and the text over the whole client area, as the platform's button does, so that
+        /// the text shows on buttons lower than the font and padding.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ControlPaint.DrawButton(e.Graphics, ClientRectangle, Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     public class Label : System.Windows.Forms.Label
