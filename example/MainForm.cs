@@ -1,7 +1,9 @@
 using System;
 using System.Windows.Forms;
+using System.Xml;
 using Siemens.Automation.CommonServices;
 using Siemens.Automation.FrameApplication;
+using Siemens.Welrator.Hmi.WinCCIDB.CommonControls.Common;
 
 namespace OledbHost
 {
@@ -61,7 +63,15 @@ namespace OledbHost
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    m_Project.Import(dialog.FileName);
+                    try
+                    {
+                        m_Project.Import(dialog.FileName);
+                    }
+                    catch (Exception ex) when (ex is IdbcsException || ex is XmlException)
+                    {
+                        MessageBox.Show(this, "The file " + dialog.FileName + " could not be imported.", Text,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }
