@@ -327,6 +327,11 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB
 
                     throw;
                 }
+                finally
+                {
+                    // readers wait for this, so they never see the dictionary while it is filled
+                    s_TimeZonesLoaded.Set();
+                }
 
             });
         }
@@ -354,6 +359,9 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB
         {
             string timeZoneInfomation = string.Empty;
 
+            // wait until the background thread has read all time zones
+            s_TimeZonesLoaded.WaitOne();
+
             // read "TimeZoneInfomation" key for the Display value
             if (s_TimeZones != null && s_TimeZones.Keys != null && s_TimeZones.Keys.Contains(timeZoneName))
             {
@@ -365,5 +373,6 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB
 
         static readonly ReadOnlyCollection<System.TimeZoneInfo> s_TimeZoneCollection;
         static readonly Dictionary<string, string> s_TimeZones;
+        static readonly ManualResetEvent s_TimeZonesLoaded = new ManualResetEvent(false);
     }
 }

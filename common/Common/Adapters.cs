@@ -86,9 +86,34 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.CommonControls.Common
             get { return ThisAdapter.Enable; }
         }
 
+        public override bool ReadOnly
+        {
+            get { return ThisAdapter.ReadOnly; }
+        }
+
         public override TypeConverter TypeConverter
         {
             get { return ThisAdapter.TypeConverter; }
+        }
+
+        public override event EventHandler<PropertyAdapterUpdateEventArgs> PropertyChanged
+        {
+            add
+            {
+                if (m_PropertyChanged == null)
+                {
+                    ThisAdapter.PropertyChanged += ThisAdapterPropertyChanged;
+                }
+                m_PropertyChanged += value;
+            }
+            remove
+            {
+                m_PropertyChanged -= value;
+                if (m_PropertyChanged == null)
+                {
+                    ThisAdapter.PropertyChanged -= ThisAdapterPropertyChanged;
+                }
+            }
         }
 
         public override object GetService(Type serviceType)
@@ -96,9 +121,21 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.CommonControls.Common
             return ThisAdapter.GetService(serviceType);
         }
 
+        public override bool ValidateValue(object inputValue, ITypeDescriptorContext typeContext, CultureInfo cultureInfo, IErrorInfo errorInfo)
+        {
+            IPropertyValidateValue validator = ThisAdapter.GetService(typeof(IPropertyValidateValue)) as IPropertyValidateValue;
+            return validator == null || validator.ValidateValue(inputValue, typeContext, cultureInfo, errorInfo);
+        }
+
         protected virtual void ThisAdapterPropertyChanged(object sender, PropertyAdapterUpdateEventArgs e)
         {
+            if (m_PropertyChanged != null)
+            {
+                m_PropertyChanged(this, e);
+            }
         }
+
+        private event EventHandler<PropertyAdapterUpdateEventArgs> m_PropertyChanged;
     }
 
     /// <summary>
