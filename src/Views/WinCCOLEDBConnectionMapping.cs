@@ -33,9 +33,9 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
         /// <summary>
         /// Parameterized constructor.
         /// </summary>
-        /// <param name="m_WorkingCntxt"></param>
+        /// <param name="workingContext"></param>
         /// <param name="coreObj"></param>
-        public WinCCOLEDBConnectionMapping (IWorkingContext m_WorkingCntxt, ICoreObject coreObj)
+        public WinCCOLEDBConnectionMapping (IWorkingContext workingContext, ICoreObject coreObj)
         {
             InitializeComponent();
             if (coreObj ==null)
@@ -44,7 +44,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
             LoadGrid(coreObj);
             if (coreObj != null)
                 m_CoreObject = coreObj;
-            m_ColumnBrowser = new ColumnBrowser(m_OledbMappingDataTable, coreObj,m_WorkingCntxt, m_DataTypeList);
+            m_ColumnBrowser = new ColumnBrowser(m_OledbMappingDataTable, coreObj,workingContext, m_DataTypeList);
             m_ColumnBrowser.UpdateGrid(m_OledbMappingDataTable);
             m_ColumnBrowser.Location = new System.Drawing.Point(12, 12);
             OLEDBConnectionMappingPanel.Controls.Add(m_ColumnBrowser);

@@ -66,9 +66,9 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
         /// <summary>    
         /// constructor for WinCC OLEDB group's very large individual contet controls
         /// </summary>
-        /// <param name="m_workingContext">IWorkingContext</param>        
+        /// <param name="workingContext">IWorkingContext</param>        
         /// <param name="coreObj">coreObject</param>
-        public WinCCOLEDBGroupSettings(IWorkingContext m_workingContext, ICoreObject coreObj)
+        public WinCCOLEDBGroupSettings(IWorkingContext workingContext, ICoreObject coreObj)
         {
             InitializeComponent();
 
@@ -76,7 +76,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
                 return;
 
             m_CoreObject = coreObj;
-            m_WorkingContext = m_workingContext;
+            m_WorkingContext = workingContext;
             //IPropertyContainer instance is required for PropertyAdapter to pull the value for UI elements.
             Siemens.Automation.Basics.DataBinding.IPropertyContainer ObjectPropertyContainer = ((System.IServiceProvider)coreObj).GetService(typeof(IPropertyContainer)) as IPropertyContainer;
             Siemens.Automation.UI.Controls.ErrorProvider.RegisterErrorProvider(this.CycleTimeTextBox, new Siemens.Automation.UI.Controls.ErrorProvider());
