@@ -167,11 +167,11 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Common
                 XmlText ArchiveTypeText = null;
                 if (Convert.ToString((settingsCoreObject.GetAttributeSet(typeof(IWinCCOLEDBSettingsData), false) as IWinCCOLEDBSettingsData).GroupSettingsArchive, OLEDBConstants.CultureInformation) == "Process Value Archive")
                 {
-                    ArchiveTypeText = xmlDoc.CreateTextNode(1.ToString(OLEDBConstants.CultureInformation));  //Process Value Archive
+                    ArchiveTypeText = xmlDoc.CreateTextNode(OLEDBConstants.One.ToString(OLEDBConstants.CultureInformation));  //Process Value Archive
                 }
                 else
                 {
-                    ArchiveTypeText = xmlDoc.CreateTextNode("2");
+                    ArchiveTypeText = xmlDoc.CreateTextNode(OLEDBConstants.Two);
                 }
 
                 ArchiveTypeNode.AppendChild(ArchiveTypeText);

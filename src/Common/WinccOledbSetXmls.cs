@@ -51,7 +51,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Common
 
                 if (providerCoreObject.GetAttributeSet(typeof(IWinCCOLEDBProviderData), false) != null)
                 {
-                    (providerCoreObject.GetAttributeSet(typeof(IWinCCOLEDBProviderData), false) as IWinCCOLEDBProviderData).ProjectFile = CommonHelper.SingletonInstance.ValidateFilePathName((IXPathNavigable)xmlDocumentProvider, "ConnectionString");
+                    (providerCoreObject.GetAttributeSet(typeof(IWinCCOLEDBProviderData), false) as IWinCCOLEDBProviderData).ProjectFile = CommonHelper.SingletonInstance.ValidateFilePathName(xmlDocumentProvider, "ConnectionString");
 
                     // To Find out Computer Name
                     string strElementsByName = Convert.ToString(xmlDocumentProvider.GetElementsByTagName("Server")[0].ChildNodes[0].InnerText, OLEDBConstants.CultureInformation);
@@ -116,7 +116,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Common
 
                 if (settingsData != null)
                 {
-                    if (xmlDocumentSettings.GetElementsByTagName("ArchiveType")[0].ChildNodes[0].InnerText == 1.ToString(OLEDBConstants.CultureInformation))
+                    if (xmlDocumentSettings.GetElementsByTagName("ArchiveType")[0].ChildNodes[0].InnerText == OLEDBConstants.One.ToString(OLEDBConstants.CultureInformation))
                     {
                         settingsData.GroupSettingsArchive = "Process Value Archive";
                     }
