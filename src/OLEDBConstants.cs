@@ -307,11 +307,17 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB
                                 {
                                     string displayName = Convert.ToString(timeZoneInfoRegKey.GetValue(Display));
 
+                                    // a time zone without TZI value has nothing to write and is passed over
+                                    if (!(timeZoneInfoRegKey.GetValue(TimeZoneInfoKey) is byte[]))
+                                    {
+                                        continue;
+                                    }
+
                                     // Extracts the time zone byte information to be written to the database
                                     string timeZoneByteInfo = BitConverter.ToString((byte[])timeZoneInfoRegKey.GetValue(TimeZoneInfoKey)).Replace("-", "");
 
                                     // stores the display name and corresponding timezone information.
-                                    s_TimeZones.Add(displayName, timeZoneByteInfo);
+                                    s_TimeZones[displayName] = timeZoneByteInfo;
                                 }
                             }
                         }

@@ -64,6 +64,17 @@ namespace Tests
                 dialog.RejectButton.PerformClick();
             }
             Assert.Equal(2, Settings.SelectedVariable.Count);
+
+            string brokenProjectFile = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(brokenProjectFile, "<data>");
+            Attributes<IWinCCOLEDBProviderData>(m_Project.Provider).ProjectFile = brokenProjectFile;
+            using (VariableFilter dialog = new VariableFilter(m_Project.Settings))
+            {
+                dialog.Show();
+                dialog.OkButton.PerformClick();
+            }
+            System.IO.File.Delete(brokenProjectFile);
+            Assert.Equal(2, Settings.SelectedVariable.Count);
         }
 
         [Fact]
@@ -119,7 +130,7 @@ namespace Tests
         }
 
         [Fact]
-        public void StartUpBehaviorStoresThePointInTimeItemAndKeepsMaxTimeWhenNotNumeric()
+        public void StartUpBehaviorStoresThePointInTimeItemAndNothingWhenMaxTimeIsNotNumeric()
         {
             using (StartUpBehavior dialog = new StartUpBehavior(m_Project.Settings, m_Project.WorkingContext))
             {
@@ -139,11 +150,13 @@ namespace Tests
             using (StartUpBehavior dialog = new StartUpBehavior(m_Project.Settings, m_Project.WorkingContext))
             {
                 dialog.Show();
+                Find<RadioButton>(dialog, "TransferNothingRadioButton").Checked = true;
                 Find<TextBox>(dialog, "MaxTimeTextBox").Text = "abc";
                 dialog.OkButton.PerformClick();
                 Assert.True(dialog.Visible);
             }
             Assert.Equal(30, Settings.MaxTime);
+            Assert.False(Settings.TransferNothing);
         }
 
         [Fact]

@@ -48,5 +48,18 @@ namespace Tests
 
             Assert.Equal("Error", Find<TextBox>(editor, "ProjectNameTextBox").Text);
         }
+
+        [Fact]
+        public void ProjectFileChangeReachesEachListenerOnce()
+        {
+            OledbProject project = OledbProject.Build();
+            OpenEditor(project, project.ProviderTarget.Execute, project.Provider);
+            int changes = 0;
+            Property(project.Provider, ModelData + "IWinCCOLEDBProviderData.UseTransperentAccess").PropertyChanged += (sender, e) => changes++;
+
+            Property(project.Provider, ModelData + "IWinCCOLEDBProviderData.ProjectFile").PropertyValue = DataFile("Project.xml");
+
+            Assert.Equal(1, changes);
+        }
     }
 }

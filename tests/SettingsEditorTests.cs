@@ -66,6 +66,17 @@ namespace Tests
             Assert.Equal("2000", Find<TextBox>(m_Editor, "CycleTimeTextBox").Text);
         }
 
+        [Fact]
+        public void CycleTimeChangeReachesEachListenerOnce()
+        {
+            int changes = 0;
+            Property(m_Project.Settings, ModelData + "IOLEDBAttributesExt.UpdateTime").PropertyChanged += (sender, e) => changes++;
+
+            Property(m_Project.Settings, ModelData + "IUpdateTime.UpdateTime").PropertyValue = "5000";
+
+            Assert.Equal(1, changes);
+        }
+
         [Theory]
         [InlineData("")]
         [InlineData("abc")]
@@ -97,6 +108,29 @@ namespace Tests
             Assert.True(Find<Button>(m_Editor, "EventsButton").Enabled);
             Assert.True(Find<Button>(m_Editor, "TimeSpanButton").Enabled);
             Assert.False(Find<Button>(m_Editor, "StartUpBehaviorButton").Enabled);
+        }
+
+        [Fact]
+        public void DialogButtonsReleaseTheirDialogsWhenTheyClose()
+        {
+            foreach (string button in new[] { "ProcessValueButton", "StartUpBehaviorButton", "EventsButton", "TimeSpanButton" })
+            {
+                if (button == "EventsButton")
+                {
+                    Find<ComboBox>(m_Editor, "ArchiveComboBox").SelectedItem = "Alarm Message Archive";
+                    Find<RadioButton>(m_Editor, "TriggeredTimeSpanRadioButton").Checked = true;
+                }
+                Form shown = null;
+                WhenDialogShown(dialog =>
+                {
+                    shown = dialog;
+                    ((Siemens.Automation.UI.Controls.DialogWindow)dialog).RejectButton.PerformClick();
+                });
+
+                Find<Button>(m_Editor, button).PerformClick();
+
+                Assert.True(shown.IsDisposed, button);
+            }
         }
     }
 }

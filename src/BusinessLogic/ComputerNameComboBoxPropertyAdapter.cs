@@ -68,14 +68,20 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.BusinessLogic
         {
             add
             {
-                ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent += this.ObjectChangedEvent;
+                if (this.m_PropertyChanged == null)
+                {
+                    ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent += this.ObjectChangedEvent;
+                }
                 this.m_PropertyChanged += value;
             }
 
             remove
             {
                 this.m_PropertyChanged -= value;
-                ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent -= this.ObjectChangedEvent;
+                if (this.m_PropertyChanged == null)
+                {
+                    ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent -= this.ObjectChangedEvent;
+                }
             }
         }
 

@@ -27,13 +27,19 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.BusinessLogic
         {
             add
             {
-                m_CoreObject.ObjectChangedEvent += new ObjectChangedEventHandler(ObjectChangedEvent);
+                if (m_PropertyChanged == null)
+                {
+                    m_CoreObject.ObjectChangedEvent += new ObjectChangedEventHandler(ObjectChangedEvent);
+                }
                 m_PropertyChanged += value;
             }
             remove
             {
                 m_PropertyChanged -= value;
-                m_CoreObject.ObjectChangedEvent -= new ObjectChangedEventHandler(ObjectChangedEvent);
+                if (m_PropertyChanged == null)
+                {
+                    m_CoreObject.ObjectChangedEvent -= new ObjectChangedEventHandler(ObjectChangedEvent);
+                }
             }
         }
 

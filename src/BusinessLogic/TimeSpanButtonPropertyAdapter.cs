@@ -66,13 +66,19 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.BusinessLogic
         {
             add
             {
-                ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent += ObjectChangedEvent;
+                if (m_PropertyChanged == null)
+                {
+                    ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent += ObjectChangedEvent;
+                }
                 m_PropertyChanged += value;
             }
             remove
             {
                 m_PropertyChanged -= value;
-                ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent -= ObjectChangedEvent;
+                if (m_PropertyChanged == null)
+                {
+                    ((ICoreObjectEvents)m_CoreObject).ObjectChangedEvent -= ObjectChangedEvent;
+                }
             }
         }
 

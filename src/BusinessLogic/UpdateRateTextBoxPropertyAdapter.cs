@@ -46,11 +46,11 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.BusinessLogic
         {
             add
             {
-                if(ThisAdapter != null)
+                if(m_PropertyChanged == null && ThisAdapter != null)
                 {
                     ThisAdapter.PropertyChanged += new System.EventHandler<PropertyAdapterUpdateEventArgs>(ThisAdapterPropertyChanged);
                 }
-                if(m_TimeUnitAdapter != null)
+                if(m_PropertyChanged == null && m_TimeUnitAdapter != null)
                 {
                     m_TimeUnitAdapter.PropertyChanged += new System.EventHandler<PropertyAdapterUpdateEventArgs>(ThisAdapterPropertyChanged);
                 }
@@ -66,11 +66,11 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.BusinessLogic
                 {
                     m_PropertyChanged -= value;
                 }
-                if (m_TimeUnitAdapter != null)
+                if (m_PropertyChanged == null && m_TimeUnitAdapter != null)
                 {
                     m_TimeUnitAdapter.PropertyChanged -= new System.EventHandler<PropertyAdapterUpdateEventArgs>(ThisAdapterPropertyChanged);
                 }
-                if (ThisAdapter != null)
+                if (m_PropertyChanged == null && ThisAdapter != null)
                 {
                     ThisAdapter.PropertyChanged -= new System.EventHandler<PropertyAdapterUpdateEventArgs>(ThisAdapterPropertyChanged);
                 }

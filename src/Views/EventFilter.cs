@@ -311,7 +311,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
                                                   Resources.WinCCOLEDB_ArchiveLanguageComboBox_JapaneseResX    };
       try
       {
-
+        UpdateUI();
         ArchiveLanguageComboBox.Items.Clear();
         foreach (String archiveLanguage in archiveLanguages)
         {
@@ -333,7 +333,6 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
         {
           ArchiveLanguageComboBox.Text = Convert.ToString(m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.ArchiveLanguage"].PropertyValue, OLEDBConstants.CultureInformation);
         }
-        UpdateUI();
       }
       catch(ArgumentException)
       {

@@ -302,7 +302,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
                                 }
                                 stringBuilder.Append(" MsgNr>=");
                                 stringBuilder.Append(rangeStart.ToString(CultureInfo.InvariantCulture));
-                                stringBuilder.Append("AND MsgNr<=");
+                                stringBuilder.Append(" AND MsgNr<=");
                                 stringBuilder.Append(rangeEnd.ToString(CultureInfo.InvariantCulture));
                                 stringBuilder.Append(" ) OR (");
                             }
@@ -401,6 +401,8 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
             IPropertyAdapter timeZone = m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.StartUpTimeZone"];
             try
             {
+                // the maximum time is read first, so that a wrong number writes none of the settings
+                int maxTime = Convert.ToInt32(MaxTimeTextBox.Text, OLEDBConstants.CultureInformation);
                 if (m_PropCont != null)
                 {
                     if (timeZone != null)
@@ -425,7 +427,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
                     }
                     if (m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.MaxTime"] != null)
                     {
-                        m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.MaxTime"].PropertyValue = Convert.ToInt32(MaxTimeTextBox.Text, OLEDBConstants.CultureInformation);
+                        m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.MaxTime"].PropertyValue = maxTime;
                     }
                     Close();
                 }

@@ -445,7 +445,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
                             {
                                 from.Append(" MsgNr>=");
                                 from.Append(splitValue[0]);
-                                from.Append("AND MsgNr<=");
+                                from.Append(" AND MsgNr<=");
                                 from.Append(splitValue[1]);
                                 from.Append(" ) OR (");
                             }

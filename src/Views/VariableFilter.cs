@@ -293,26 +293,6 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
                     {
                         this.ArchiveComboBox.Text = Convert.ToString(ArchiveComboBox.Items[0], OLEDBConstants.CultureInformation);
                     }
-
-                    CoreArrayString SelectedVariableList = null;
-                    if (this.m_PropCont != null)
-                    {
-                        //Sets ther selected variable to the selected variable listbox
-                        if (this.m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.SelectedVariable"] != null)
-                        {
-                            SelectedVariableList = this.m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.SelectedVariable"].PropertyValue as CoreArrayString;
-                        }
-                    }
-
-                    if (SelectedVariableList != null)
-                    {
-                        foreach (string str in SelectedVariableList)
-                        {
-                            SelectedVariableListBox.Items.Add(str);
-                        }
-                    }
-
-                    UpdateUI(); //updatui to get language specific resources
                 }
             }
             catch (Exception ex)
@@ -326,6 +306,26 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
                     throw;
                 }
             }
+
+            CoreArrayString SelectedVariableList = null;
+            if (this.m_PropCont != null)
+            {
+                //Sets ther selected variable to the selected variable listbox
+                if (this.m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.SelectedVariable"] != null)
+                {
+                    SelectedVariableList = this.m_PropCont["Siemens.Welrator.Hmi.WinCCIDB.CommonControls.ModelData.IWinCCOLEDBSettingsData.SelectedVariable"].PropertyValue as CoreArrayString;
+                }
+            }
+
+            if (SelectedVariableList != null)
+            {
+                foreach (string str in SelectedVariableList)
+                {
+                    SelectedVariableListBox.Items.Add(str);
+                }
+            }
+
+            UpdateUI(); //updatui to get language specific resources
         } 
 
         

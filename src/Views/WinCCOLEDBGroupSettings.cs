@@ -214,6 +214,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
             MyVariableFilterForm.SizeGripStyle = SizeGripStyle.Hide;
             MyVariableFilterForm.AcceptButton = MyVariableFilterForm.OkButton;
             MyVariableFilterForm.ShowDialog();
+            MyVariableFilterForm.Dispose();
         }
 
         /// <summary>
@@ -227,6 +228,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
             MyEventFilterForm.SizeGripStyle = SizeGripStyle.Hide;
             MyEventFilterForm.AcceptButton = MyEventFilterForm.OkButton;
             MyEventFilterForm.ShowDialog();
+            MyEventFilterForm.Dispose();
         }
 
         /// <summary>
@@ -240,6 +242,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
             MyTimeSpanForm.SizeGripStyle = SizeGripStyle.Hide;
             MyTimeSpanForm.AcceptButton = MyTimeSpanForm.OkButton;
             MyTimeSpanForm.ShowDialog();
+            MyTimeSpanForm.Dispose();
         }
 
         /// <summary>
@@ -253,6 +256,7 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB.Views
             MyStartUpBehaviorForm.SizeGripStyle = SizeGripStyle.Hide;
             MyStartUpBehaviorForm.AcceptButton = MyStartUpBehaviorForm.OkButton;
             MyStartUpBehaviorForm.ShowDialog();
+            MyStartUpBehaviorForm.Dispose();
         }
 
         /// <summary>
