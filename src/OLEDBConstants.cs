@@ -308,13 +308,14 @@ namespace Siemens.Welrator.Hmi.WinCCIDB.WinCCOLEDB
                                     string displayName = Convert.ToString(timeZoneInfoRegKey.GetValue(Display));
 
                                     // a time zone without TZI value has nothing to write and is passed over
-                                    if (!(timeZoneInfoRegKey.GetValue(TimeZoneInfoKey) is byte[]))
+                                    byte[] timeZoneBytes = timeZoneInfoRegKey.GetValue(TimeZoneInfoKey) as byte[];
+                                    if (timeZoneBytes == null)
                                     {
                                         continue;
                                     }
 
                                     // Extracts the time zone byte information to be written to the database
-                                    string timeZoneByteInfo = BitConverter.ToString((byte[])timeZoneInfoRegKey.GetValue(TimeZoneInfoKey)).Replace("-", "");
+                                    string timeZoneByteInfo = BitConverter.ToString(timeZoneBytes).Replace("-", "");
 
                                     // stores the display name and corresponding timezone information.
                                     s_TimeZones[displayName] = timeZoneByteInfo;
